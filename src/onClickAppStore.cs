@@ -4,10 +4,12 @@
 using UnityEngine;
 
 public class onClickAppStore : MonoBehaviour {
+
+	public const string STORE_ADDRESS = "https://itunes.apple.com/app/ropeman/id925343387?mt=8";
 	
 	
 	private void OnMouseDown()
 	{
-		Application.OpenURL("https://itunes.apple.com/app/ropeman/id925343387?mt=8");
+		Application.OpenURL(STORE_ADDRESS);
 	}
 }

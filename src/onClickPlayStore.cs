@@ -4,10 +4,12 @@
 using UnityEngine;
 
 public class onClickPlayStore : MonoBehaviour {
+
+	public const string STORE_ADDRESS = "https://play.google.com/store/apps/details?id=com.drasatra.Ropeman";
 	
 	
 	private void OnMouseDown()
 	{
-		Application.OpenURL("https://play.google.com/store/apps/details?id=com.drasatra.Ropeman");
+		Application.OpenURL(STORE_ADDRESS);
 	}
 }

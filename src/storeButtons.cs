@@ -15,17 +15,17 @@ public class storeButtons : MonoBehaviour {
 		GUI.skin = skin;
 		if(GUI.Button(new Rect(2.21f,1.58f,291,102),string.Empty,skin.GetStyle("gpButton")))
 		{
-			
+			Application.OpenURL(onClickPlayStore.STORE_ADDRESS);
 		}
 		
 		if(GUI.Button(new Rect(2.21f,0.49f,291,94),string.Empty,skin.GetStyle("apButton")))
 		{
-			
+			Application.OpenURL(onClickAppStore.STORE_ADDRESS);
 		}
 		
 		if(GUI.Button(new Rect(2.21f,-0.56f,291,98),string.Empty,skin.GetStyle("amButton")))
 		{
-			
+			Application.OpenURL(onClickAmazon.STORE_ADDRESS);
 		}
 	}
 }
