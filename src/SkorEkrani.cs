@@ -164,6 +164,14 @@ public class SkorEkrani : MonoBehaviour {
 			if(GUI.Button(faceButonu.rect, string.Empty, skin.GetStyle("Facebook")))
 			{
 				RRSocialNetworkPluginKit.postToFacebookWall("I've just scored");
+				if (Merdiven.swipeButton)
+				{
+					fb.ShareScoreOnFB();
+				}
+				if (Merdiven.tapButton)
+				{
+					fb.ShareScoreOnFB2();
+				}
 			}
 
 			if(GUI.Button(tiwitButonu.rect, string.Empty, skin.GetStyle("Twitter")))
