@@ -307,7 +307,7 @@ public class Merdiven : MonoBehaviour {
         // Started by name so that merdiveniDurdur can stop them by the same names.
         StartCoroutine("solMerdivenKay");
         StartCoroutine("sagMerdivenKay");
-        StartCoroutine(bulutOlusturmaSuresi());
+        StartCoroutine("bulutOlusturmaSuresi");
     }
 
     /// <summary>
@@ -758,13 +758,14 @@ public class Merdiven : MonoBehaviour {
     }
 
     /// <summary>
-    /// Stops the continuous movers by the string names they were started under in oyunaBasla.
+    /// Stops the continuous movers and the cloud timer by the string names they were started under
+    /// in oyunaBasla.
     /// </summary>
     public void merdiveniDurdur()
     {
         StopCoroutine("sagMerdivenKay");
         StopCoroutine("solMerdivenKay");
-        StopCoroutine(havaDurumu.bulutOlusturmayaBasla());
+        StopCoroutine("bulutOlusturmaSuresi");
     }
 
     //Level GUI Functions
