@@ -65,10 +65,13 @@ public sealed class Game : IDisposable
 	static readonly string Program = Path.Combine(AppContext.BaseDirectory, "example.dll");
 	readonly Process process;
 	public readonly string Prefs;
+	readonly bool ownPrefs;
 	public readonly List<string> Printed = new List<string>();
 
+	// A given PlayerPrefs file is the caller's to delete.
 	public Game(int seed = 1, string prefs = null)
 	{
+		ownPrefs = prefs == null;
 		Prefs = prefs ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
 		process = Process.Start(Start(seed, Prefs));
 	}
@@ -93,7 +96,7 @@ public sealed class Game : IDisposable
 		p.StandardInput.Close();
 		string output = p.StandardOutput.ReadToEnd();
 		p.WaitForExit();
-		File.Delete(p.StartInfo.Environment["PLAYERPREFS_FILE"]);
+		if (prefs == null) File.Delete(p.StartInfo.Environment["PLAYERPREFS_FILE"]);
 		return output.Split('\n', StringSplitOptions.RemoveEmptyEntries);
 	}
 
@@ -159,6 +162,6 @@ public sealed class Game : IDisposable
 	{
 		process.StandardInput.WriteLine("quit");
 		process.WaitForExit();
-		File.Delete(Prefs);
+		if (ownPrefs) File.Delete(Prefs);
 	}
 }

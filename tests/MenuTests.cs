@@ -53,6 +53,7 @@ public class MenuTests
 		File.WriteAllLines(prefs, new[] { "Highscore=12", "TapHighScore=34" });
 
 		string[] output = Game.Run("wait 1\nclick MainRankButton\n", prefs);
+		File.Delete(prefs);
 
 		Assert.Contains("Leaderboard YOUR_LEADERBOARD_ID_1: 12", output);
 		Assert.Contains("Leaderboard YOUR_LEADERBOARD_ID_2: 34", output);
@@ -61,10 +62,9 @@ public class MenuTests
 	[Fact]
 	public void TheSoundButtonSilencesTheMusicAndTheSettingOutlivesARestart()
 	{
-		string prefs;
-		using (Game game = new Game(prefs: Path.GetTempFileName()))
+		string prefs = Path.GetTempFileName();
+		using (Game game = new Game(prefs: prefs))
 		{
-			prefs = game.Prefs;
 			game.ToPrompt("Play");
 			game.Do("click soundON", "wait 2");
 			Shown off = game.Screen();
@@ -77,11 +77,11 @@ public class MenuTests
 		Assert.True(on.Sound("volume") >= 0.2);
 			Assert.Equal("1", game.Pref("soundInteger"));
 			game.Do("click soundON");
-			File.Copy(prefs, prefs + ".kept");
 		}
 
-		using Game again = new Game(prefs: prefs + ".kept");
+		using Game again = new Game(prefs: prefs);
 		again.Do("wait 1");
 		Assert.StartsWith(" audio off", again.Screen().Thing("Music").Rest);
+		File.Delete(prefs);
 	}
 }

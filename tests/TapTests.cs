@@ -33,6 +33,7 @@ public class TapTests
 		Assert.True(over.GameOver);
 		Assert.Equal("20", over.Draw("tapSkorGolge").Text);
 		Assert.Equal("20", over.Draw("tapHighSkorGolge").Text);
+		Assert.Equal("20", game.Pref("TapHighScore"));
 		Assert.Null(over.Thing("bar_middle(Clone)"));
 	}
 
