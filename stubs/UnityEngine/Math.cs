@@ -35,10 +35,10 @@ namespace UnityEngine
 		}
 	}
 
+	// Every rotation here is the identity.
 	public struct Quaternion
 	{
-		public float x, y, z, w;
-		public static Quaternion identity { get { return new Quaternion { w = 1f }; } }
+		public static Quaternion identity { get { return new Quaternion(); } }
 	}
 
 	public struct Rect
@@ -80,13 +80,8 @@ namespace UnityEngine
 	public static class Random
 	{
 		static System.Random generator = new System.Random();
-		static int seedValue;
 
-		public static int seed
-		{
-			get { return seedValue; }
-			set { seedValue = value; generator = new System.Random(value); }
-		}
+		public static int seed { set { generator = new System.Random(value); } }
 
 		// The max is excluded.
 		public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
