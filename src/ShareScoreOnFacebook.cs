@@ -26,7 +26,7 @@ public class ShareScoreOnFacebook : MonoBehaviour {
 	
 	string ReplaceSpace(string val)
 	{
-		return val.Replace(" ","%20");
+		return val.Replace(" ","%20").Replace("#","%23");
 	}
 
 	public void Cagir()

@@ -140,6 +140,7 @@ public class GameOverTests
 		Assert.Equal("Facebook wall post: I've just scored", post[0]);
 		Assert.StartsWith("OpenURL https://www.facebook.com/dialog/feed?", post[1]);
 		Assert.Contains("scored%207%20points", post[1]);
+		Assert.DoesNotContain("#", post[1]);
 
 		game.Do("click BackButonu", "wait 1");
 		game.ToPrompt("Play2");
