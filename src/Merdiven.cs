@@ -181,7 +181,9 @@ public class Merdiven : MonoBehaviour {
                         StopCoroutine(havaDurumuTAP.bulutKaydirAnim());
                     }
 
-                    if (GameObject.FindWithTag("skorCubugu").transform.localPosition.y == 2f)
+                    // No stick is left after a run ends until this press spawns one.
+                    GameObject skorCubugu = GameObject.FindWithTag("skorCubugu");
+                    if (skorCubugu != null && skorCubugu.transform.localPosition.y == 2f)
                     {
                         StopCoroutine(tapScoreCubukcusu.skorKaydirAnim());
                     }

@@ -98,7 +98,8 @@ public class GameOverTests
 		Assert.Equal(2.69, again.Thing("bulutKumesi1(Clone)").Y);
 		Assert.Equal("0", again.Score);
 
-		game.Do("left", "wait 0.1");
+		game.Do("left", "wait 0.1", "right");
+		Assert.Equal(2.2, game.Screen().Thing("Player").X);
 		Assert.Equal("2", game.Tap(s => s.Score == "2", 20).Score);
 	}
 
