@@ -387,9 +387,10 @@ public class Manager : MonoBehaviour
 				}
 
 				if (menu != yaziT.None) {
-						if (GUI.Button (playB.rect, string.Empty, skin.GetStyle ("Play"))) {
+						if (GUI.Button (playB.rect, string.Empty, skin.GetStyle ("Play")) && butonActivities == true) {
 				
 								audio.PlayOneShot (butonSesi);
+								butonActivities = false;
 								GameObject.Find ("FadeInOut").GetComponent<Fading> ().BeginFade ();	
 								menuTweenUp = true;
 								Merdiven.swipeButton = true;

@@ -13,7 +13,7 @@ public class MenuTests
 		Assert.Null(menu.Draw("MainPlayButton"));
 		Assert.NotNull(menu.Draw("Play2"));
 
-		game.Do("click Play", "wait 0.2");
+		game.Do("click Play", "click Play2", "wait 0.2");
 		Assert.True(game.Screen().Draw("").Alpha > 0.5);
 		game.Do("wait 1");
 		Shown s = game.Screen();
