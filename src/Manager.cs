@@ -297,6 +297,7 @@ public class Manager : MonoBehaviour
 				GUI.skin = skin;
 				GUI.matrix = GetResolutionMatrix ();
 				Hashtable args = new Hashtable ();
+				args.Add ("ease", LeanTweenType.easeOutCirc);
 				Animator anim = (Animator)GameObject.Find ("Player").GetComponent ("Animator");
 				Rect hightScoreCounter = new Rect (Screen.width / 2, Screen.height / 2, 423, 350);
 
@@ -520,7 +521,7 @@ public class Manager : MonoBehaviour
 
 
 //txt gui ortalanması burada...
-						if (adam.Score == 10) {
+						if (adam.Score == 10 || adam.tapScore == 10) {
 								skin.GetStyle ("Skor").alignment = TextAnchor.UpperCenter;
 								skin.GetStyle ("Skor2").alignment = TextAnchor.UpperCenter;
 
@@ -591,8 +592,6 @@ public class Manager : MonoBehaviour
 
 			
 				}
-		
-				args.Add ("ease", LeanTweenType.easeOutCirc);
 		}
 
 		public IEnumerator beklemeSuresi2 ()
