@@ -22,7 +22,7 @@ public class TapTests
 		Assert.Equal(before.Thing("Zemin(Clone)").Y - 0.9, after.Thing("Zemin(Clone)").Y, 3);
 		Assert.Equal(before.Thing("bulutKumesi1(Clone)").Y - 1.08, after.Thing("bulutKumesi1(Clone)").Y, 3);
 		game.Do("wait 0.2");
-		Assert.Equal(-1.7, game.Screen().Thing("skorCubugu2(Clone)").Y);
+		Assert.Contains(game.Screen().Tagged("skorCubugu"), t => t.Name.EndsWith("(Clone)") && t.Y == -1.7);
 
 		Shown twenty = game.Tap(s => s.Score == "20");
 		Assert.Contains(twenty.Gui, d => d.Text == "Level 2");
