@@ -47,9 +47,9 @@ public class Merdiven : MonoBehaviour {
     LTRect levelRect = new LTRect(256f, -70f, 400f, 150f);
     /// <summary>
     /// Tap-mode distance factor. Each press moves every step by merdivenHizi times this, so with
-    /// merdivenHizi 108 a press moves steps 2.16 units, about three gaps of 0.7.
+    /// merdivenHizi 108 a press moves steps 0.7 units, one gap, as a pass adds one step a side.
     /// </summary>
-    float kaymaHizi = .02f;
+    float kaymaHizi = .7f / 108f;
     public GameObject ilkBasamak;
     public GameObject sonBasamak;
     public static bool hareketeBasla;
@@ -409,7 +409,7 @@ public class Merdiven : MonoBehaviour {
     }
 
     /// <summary>
-    /// One move pass of the left ladder per call. Every step moves 2.16 units toward y -8, the last
+    /// One move pass of the left ladder per call. Every step moves 0.7 units toward y -8, the last
     /// step in the search result may spawn a new one above it, and steps at -8 are destroyed. The
     /// loop ends after the first pass.
     /// </summary>

@@ -145,17 +145,21 @@ public sealed class Game : IDisposable
 	}
 
 	// Tap mode as a watching player: taps the side where no broken rung meets the player after
-	// the ladders move by 2.16, a few frames apart, until `until` holds.
+	// the ladders move by one gap, a few frames apart, until `until` holds.
 	public Shown Tap(Func<Shown, bool> until, int taps = 1000)
 	{
 		for (int tap = 0; ; tap++)
 		{
 			Shown s = Screen();
 			if (until(s) || tap == taps) return s;
-			double y = s.Thing("Player").Y;
-			bool leftBroken = s.Tagged("sol_basamak").Any(t => t.Name == "kirik_merdiven(Clone)" && Math.Abs(t.Y - 2.16 - y) < 0.7);
-			Do(leftBroken ? "right" : "left", "wait 0.05");
+			Do(Safe(s), "wait 0.05");
 		}
+	}
+
+	public static string Safe(Shown s)
+	{
+		double y = s.Thing("Player").Y;
+		return s.Tagged("sol_basamak").Any(t => t.Name == "kirik_merdiven(Clone)" && Math.Abs(t.Y - 0.7 - y) < 0.6) ? "right" : "left";
 	}
 
 	public void Dispose()

@@ -18,7 +18,7 @@ public class TapTests
 		game.Do("right");
 		Shown after = game.Screen();
 		Assert.Equal(2.2, after.Thing("Player").X);
-		Assert.Contains(after.Tagged("sag_basamak"), t => Math.Abs(t.Y - (top - 2.16)) < 0.002);
+		Assert.Contains(after.Tagged("sag_basamak"), t => Math.Abs(t.Y - (top - 0.7)) < 0.002);
 		Assert.Equal(before.Thing("Zemin(Clone)").Y - 0.9, after.Thing("Zemin(Clone)").Y, 3);
 		Assert.Equal(before.Thing("bulutKumesi1(Clone)").Y - 1.08, after.Thing("bulutKumesi1(Clone)").Y, 3);
 		game.Do("wait 0.2");
@@ -26,6 +26,7 @@ public class TapTests
 
 		Shown twenty = game.Tap(s => s.Score == "20");
 		Assert.Contains(twenty.Gui, d => d.Text == "Level 2");
+		Assert.All(new[] { "sol_basamak", "sag_basamak" }, side => Assert.True(twenty.Tagged(side).Max(t => t.Y) > 6));
 		Assert.True(twenty.Tagged("bulutTAP").Count >= 2);
 
 		game.Do("wait 13");
@@ -54,13 +55,13 @@ public class TapTests
 	[Fact]
 	public void PressingTheSideOfABrokenRungEndsTheTapRun()
 	{
-		// Each press adds one rung a side but moves three gaps, so the ladders thin out: with this
-		// seed a broken rung reaches the player within the first presses.
+		// Each press moves the ladders one gap, so the first spawned rungs reach the player within
+		// a few dozen presses.
 		using Game game = new Game(3);
 		game.ToPrompt("Play2");
 		game.Do("left", "wait 0.1");
-		Func<Shown, bool> brokenOnTheLeft = x => x.Tagged("sol_basamak").Any(t => t.Name == "kirik_merdiven(Clone)" && Math.Abs(t.Y - 2.16 - x.Thing("Player").Y) < 0.5);
-		Shown s = game.Tap(brokenOnTheLeft, 10);
+		Func<Shown, bool> brokenOnTheLeft = x => x.Tagged("sol_basamak").Any(t => t.Name == "kirik_merdiven(Clone)" && Math.Abs(t.Y - 0.7 - x.Thing("Player").Y) < 0.5);
+		Shown s = game.Tap(brokenOnTheLeft, 40);
 		Assert.True(brokenOnTheLeft(s));
 		string score = s.Score;
 
@@ -86,7 +87,7 @@ public class TapTests
 		game.Do("wait 0.1");
 		double drained = Skull(game);
 		Assert.Equal(start - 6 * (0.00507 + 10 * 0.0004225), drained, 3);
-		game.Do("right");
+		game.Do(Game.Safe(game.Screen()));
 		Assert.Equal(drained + 0.0845 + 0.01183 - 2 * (0.00507 + 10 * 0.0004225), Skull(game), 3);
 
 		Shown s = game.Tap(x => x.Score == "340");
