@@ -92,7 +92,7 @@ public class adam : MonoBehaviour {
 
 	/// <summary>
 	/// Odd-numbered flags request a bar-growth step and even-numbered ones start true as once-only
-	/// latches; nothing in this class sets a latch back to true.
+	/// latches; the oyunaBasla reset sets the latches back to true.
 	/// </summary>
 	public static bool barYukselmeArtirma;
 	public static bool barYukselmeArtirma2 = true;
@@ -143,6 +143,7 @@ public class adam : MonoBehaviour {
 
 			Merdiven.barScalePlus = 0.05f;
 			Merdiven.barSkullScalePlus = 0.0845f;
+			barYukselmeArtirma2 = barYukselmeArtirma4 = barYukselmeArtirma6 = barYukselmeArtirma8 = barYukselmeArtirma10 = true;
 			
 			Level = 1;
 			tapScore = 0;

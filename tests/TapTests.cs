@@ -74,12 +74,8 @@ public class TapTests
 		Assert.Null(over.Thing("bar_middle(Clone)"));
 	}
 
-	[Fact]
-	public void TheBarDrainsFasterEachLevelStepsUpAtLevel11AndLevelsStopAt15()
+	static void AtLevel11TheDrainAndThePressStepUp(Game game)
 	{
-		using Game game = new Game();
-		game.ToPrompt("Play2");
-		game.Do("left", "wait 0.1");
 		game.Tap(s => s.Gui.Any(d => d.Text == "Level 11"));
 		game.Tap(s => !s.Gui.Any(d => d.Text == "Level 11"));
 		game.Do("wait 0.5");
@@ -89,9 +85,21 @@ public class TapTests
 		Assert.Equal(start - 6 * (0.00507 + 10 * 0.0004225), drained, 3);
 		game.Do(Game.Safe(game.Screen()));
 		Assert.Equal(drained + 0.0845 + 0.01183 - 2 * (0.00507 + 10 * 0.0004225), Skull(game), 3);
+	}
+
+	[Fact]
+	public void TheBarDrainsFasterEachLevelStepsUpAtLevel11InEachRunAndLevelsStopAt15()
+	{
+		using Game game = new Game();
+		game.ToPrompt("Play2");
+		game.Do("left", "wait 0.1");
+		AtLevel11TheDrainAndThePressStepUp(game);
 
 		Shown s = game.Tap(x => x.Score == "340");
 		Assert.Equal("340", s.Score);
 		Assert.DoesNotContain(game.Printed, line => line.Contains("\"Level 16\""));
+
+		game.Do("wait 13", "click Play", "wait 1", "left", "wait 0.1");
+		AtLevel11TheDrainAndThePressStepUp(game);
 	}
 }
