@@ -398,11 +398,11 @@ public class Manager : MonoBehaviour
 								menu = yaziT.Up;
 				
 				
-								GameObject appBut = GameObject.Find ("gpButton(Clone)");
-								GameObject gpButton = GameObject.Find ("appButton(Clone)");
+								GameObject gpButton = GameObject.Find ("gpButton(Clone)");
+								GameObject appButton = GameObject.Find ("appButton(Clone)");
 								GameObject amButton = GameObject.Find ("amButton(Clone)");
-								DestroyObject (appBut);
 								DestroyObject (gpButton);
+								DestroyObject (appButton);
 								DestroyObject (amButton);
 				
 								StartCoroutine (yeriDegistirSuresi ());
@@ -432,11 +432,11 @@ public class Manager : MonoBehaviour
 									
 
 										GameObject bulut = GameObject.Find ("Bulutlar5S(Clone)");
-										GameObject appBut = GameObject.Find ("gpButton(Clone)");
-										GameObject gpButton = GameObject.Find ("appButton(Clone)");
+										GameObject gpButton = GameObject.Find ("gpButton(Clone)");
+										GameObject appButton = GameObject.Find ("appButton(Clone)");
 										GameObject amButton = GameObject.Find ("amButton(Clone)");
-										DestroyObject (appBut);
 										DestroyObject (gpButton);
+										DestroyObject (appButton);
 										DestroyObject (amButton);
 										Destroy (bulut);
 										butonActivities = false;
