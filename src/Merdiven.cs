@@ -294,14 +294,14 @@ public class Merdiven : MonoBehaviour {
         for (int a = 0; a < 4; a++)
         {
             GameObject source = (GameObject)Instantiate(merdiven,
-                                       new Vector3(-2.2f, 7f + saglam_basamak_yukseklik * (float)a, 0),
+                                       new Vector3(-2.2f, 7f + saglam_basamak_yukseklik * a, 0),
                                        transform.rotation);
             source.tag = "sol_basamak";
         }
         for (int a = 0; a < 4; a++)
         {
             GameObject source = (GameObject)Instantiate(merdiven,
-                                       new Vector3(2.2f, 7f + saglam_basamak_yukseklik * (float)a, 0),
+                                       new Vector3(2.2f, 7f + saglam_basamak_yukseklik * a, 0),
                                        transform.rotation);
             source.tag = "sag_basamak";
         }
@@ -323,14 +323,14 @@ public class Merdiven : MonoBehaviour {
         for (int a = 0; a < 11; a++)
         {
             GameObject source = (GameObject)Instantiate(merdiven,
-                                       new Vector3(-2.2f, -0.737f + saglam_basamak_yukseklik * (float)a, 0),
+                                       new Vector3(-2.2f, -0.737f + saglam_basamak_yukseklik * a, 0),
                                        transform.rotation);
             source.tag = "sol_basamak";
         }
         for (int a = 0; a < 11; a++)
         {
             GameObject source = (GameObject)Instantiate(merdiven,
-                                       new Vector3(2.2f, -0.737f + saglam_basamak_yukseklik * (float)a, 0),
+                                       new Vector3(2.2f, -0.737f + saglam_basamak_yukseklik * a, 0),
                                        transform.rotation);
             source.tag = "sag_basamak";
         }
