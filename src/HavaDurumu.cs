@@ -82,9 +82,8 @@ public class HavaDurumu : MonoBehaviour {
             yield return new WaitForSeconds(beklemeSuresi);
 
             GameObject havaTahmini = GameObject.Find("HavaTahminleri");
-            int random = 4;
             // The int overload excludes the upper bound, so the index runs from 0 to 3.
-            random = Random.Range(0, 4);
+            int random = Random.Range(0, 4);
 
            
 

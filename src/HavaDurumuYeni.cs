@@ -21,8 +21,7 @@ public class HavaDurumuYeni : MonoBehaviour
 				while (true) {
 						yield return new WaitForSeconds (0.1f);
 		
-						int random = 4;
-						random = Random.Range (0, 3);
+						int random = Random.Range (0, 3);
 						gravityScaleRandom = Random.Range (0.05f, 0.05f);
 						xPosition = Random.Range (-0.8f, -1.8f);
 		

@@ -16,8 +16,7 @@ public class TAPSCORESAY : MonoBehaviour
 		for(int i=0;i<=0;i++)
 		{
 			yield return new WaitForSeconds(.1f);
-			int random2=2;
-			random2 = Random.Range(0,2);
+			int random2 = Random.Range(0,2);
 			GameObject skorCubuklari = (GameObject)Instantiate(skorTAP[random2], new Vector3(0f,0.5f-(skorCubuguYukseklik+1f),0.01f), transform.rotation);
 			random++;
 			if(random==5)
