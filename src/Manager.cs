@@ -298,8 +298,6 @@ public class Manager : MonoBehaviour
 				GUI.matrix = GetResolutionMatrix ();
 				Hashtable args = new Hashtable ();
 				args.Add ("ease", LeanTweenType.easeOutCirc);
-				Animator anim = (Animator)GameObject.Find ("Player").GetComponent ("Animator");
-				Rect hightScoreCounter = new Rect (Screen.width / 2, Screen.height / 2, 423, 350);
 
 				//oyun baslıgı
 				GUI.Box (yazi.rect, string.Empty, skin.GetStyle ("Yazi"));

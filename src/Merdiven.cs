@@ -203,14 +203,12 @@ public class Merdiven : MonoBehaviour {
                     if (sagSOL == true)
                     {
                         GameObject player1 = GameObject.Find("Player");
-                        GameObject player1_0 = player1.transform.FindChild("Graphics").gameObject;
                         player1.transform.localEulerAngles = new Vector3(0, 180, 0);
                         sagSOL = !sagSOL;
                     }
                     else if (sagSOL == false)
                     {
                         GameObject player2 = GameObject.Find("Player");
-                        GameObject player2_ = player2.transform.FindChild("Graphics").gameObject;
                         player2.transform.localEulerAngles = new Vector3(0, 0, 0);
                         sagSOL = !sagSOL;
                     }
@@ -415,8 +413,6 @@ public class Merdiven : MonoBehaviour {
     /// </summary>
     IEnumerator solMerdivenKayTAP()
     {
-        int ti = 5;
-
         while (true)
         {
             
