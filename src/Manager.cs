@@ -209,8 +209,7 @@ public class Manager : MonoBehaviour
 						
 						soundONFFINT = 1;
 					
-				}else
-					soundONFFINT = soundONFFINT;
+				}
 				
 				
 				bgSound.sesKontrol();//Arka plan müzigini baslattik
